@@ -78,7 +78,7 @@ namespace TALVEREL.Networking.WebView.Communicator
             string versionTemp = "0";
             PPError pperror = new PPError();
             // When the setting cannot be read, version is 0 and the method returns false.
-            if (!Utilities.getNetworkingSetting("APPOINTMENTSCHEDULER", "Version", ref versionTemp, ref pperror))
+            if (!Server.Utilities.getNetworkingSetting("APPOINTMENTSCHEDULER", "Version", ref versionTemp, ref pperror))
             {
                 version = 0;
                 return false;

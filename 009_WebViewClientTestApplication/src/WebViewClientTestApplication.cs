@@ -177,7 +177,7 @@ namespace WebViewClientTestApplication{
 				patientDemographics pt;
 				// The external id text is passed as typed. On a false return txtPTID keeps its
 				// previous value.
-				if (comm.getPatientDemographics(txtExtPTID.Text,TALVEREL.Networking.WebView.Enums.idType.EXTERNAL_ID_INVARIANT,out pt))
+				if (comm.getPatientDemographics(txtExtPTID.Text,TALVEREL.Networking.WebView.Enums.idType.externalID,out pt))
 					txtPTID.Text = pt.internalID.ToString();
 				else
 					MessageBox.Show("Patient could not be retrieved");

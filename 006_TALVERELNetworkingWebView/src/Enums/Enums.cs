@@ -63,7 +63,8 @@ namespace TALVEREL.Networking.WebView.Enums
     public enum DateRetreivalDirection
     {
         Newer,
-        Older
+        Older,
+        PastFuture
     };
 
     public enum idType

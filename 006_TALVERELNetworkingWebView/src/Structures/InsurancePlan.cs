@@ -1,6 +1,5 @@
 using System;
 
-using TALVEREL.Networking.WebService;
 
 namespace TALVEREL.Networking.WebView.Structures
 {
