@@ -97,48 +97,26 @@ namespace TALVEREL.Tests.Settings
         [Fact]
         public void HttpLooksUpTheVirtualDirectoryAndAnEmptyProcessServerFails()
         {
-            // Through a second settings folder, in a domain of its own, since mrpath.fl is read once.
-            string folder = Path.Combine(Path.GetTempPath(), "talverel-http-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "mrpath.fl"), "./\n");
-            File.WriteAllText(Path.Combine(folder, "NetworkingConfig.ini"),
-                "[COMMUNICATOR]\nProtocol=http\nVirtualDirectory=Portal\n[PROCESSES]\nScheduler=\n");
-            Assert.Equal("http Portal|False:Server could not be found in the networking settings", InFolder(folder, "Http"));
-
-            File.WriteAllText(Path.Combine(folder, "mrpath.fl"), "\n");
-            Assert.Equal("False:INILocation is not found. Most likely Mrpath is missing.", InFolder(folder, "BlankMrpath"));
+            Assert.Equal("http Portal|False:Server could not be found in the networking settings", FolderDomain.Run(typeof(SettingsTests), "HttpAndEmptyProcess",
+                "mrpath.fl", "./\n", "NetworkingConfig.ini", "[COMMUNICATOR]\nProtocol=http\nVirtualDirectory=Portal\n[PROCESSES]\nScheduler=\n"));
+            Assert.Equal("False:INILocation is not found. Most likely Mrpath is missing.", FolderDomain.Run(typeof(SettingsTests), "BlankMrpath", "mrpath.fl", "\n"));
         }
 
-        private static string InFolder(string folder, string what)
+        public static string HttpAndEmptyProcess()
         {
-            AppDomain domain = AppDomain.CreateDomain(what, null, AppDomain.CurrentDomain.SetupInformation);
-            string before = Directory.GetCurrentDirectory();
-            try
-            {
-                Directory.SetCurrentDirectory(folder);
-                Probe probe = (Probe)domain.CreateInstanceAndUnwrap(typeof(Probe).Assembly.FullName, typeof(Probe).FullName);
-                return probe.Run(what);
-            }
-            finally
-            {
-                Directory.SetCurrentDirectory(before);
-                AppDomain.Unload(domain);
-            }
+            PPError err = new PPError();
+            string protocol = "", directory = "", server = "";
+            bool local = false;
+            Utilities.getCommunicatorSettings(ref protocol, ref directory, ref err);
+            bool found = new Server().Running("Scheduler", ref local, ref server, ref err);
+            return protocol + " " + directory + "|" + found + ":" + err.message;
         }
 
-        public class Probe : MarshalByRefObject
+        public static string BlankMrpath()
         {
-            public string Run(string what)
-            {
-                PPError err = new PPError();
-                string protocol = "", directory = "", server = "";
-                bool local = false;
-                if (what == "BlankMrpath")
-                    return Utilities.getNetworkingSetting("SERVERS", "Main", ref server, ref err) + ":" + err.message;
-                Utilities.getCommunicatorSettings(ref protocol, ref directory, ref err);
-                bool found = new Server().Running("Scheduler", ref local, ref server, ref err);
-                return protocol + " " + directory + "|" + found + ":" + err.message;
-            }
+            PPError err = new PPError();
+            string server = "";
+            return Utilities.getNetworkingSetting("SERVERS", "Main", ref server, ref err) + ":" + err.message;
         }
     }
 }
