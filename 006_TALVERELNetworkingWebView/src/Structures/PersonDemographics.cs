@@ -129,9 +129,9 @@ namespace TALVEREL.Networking.WebView.Structures
             set
             {
                 if (value > DateTime.Now)
-                    throw new Exception("Date of birth cannot be before today.");
+                    throw new Exception("Date of birth cannot be after today.");
                 if (value.Year < 1850)
-                    throw new Exception("Date of birth must be before 1850.");
+                    throw new Exception("Date of birth cannot be before 1850.");
                 _DateOfBirth = value;
             }
         }
