@@ -89,19 +89,20 @@ namespace TALVEREL.Networking.CH.Client
             String macAddress = ActivationInfo.GetMACAddress();
             // The hash depends on the process working directory, so it changes if the program is
             // started from another folder.
-            pathToPPart = Directory.GetCurrentDirectory();
+            string workingFolder = Directory.GetCurrentDirectory();
             // Upper-casing makes the path part of the hash independent of how the directory's case
-            // was typed.
-            pathToPPart = pathToPPart.ToUpper();
+            // was typed. The files are read through the folder as it is, which a file system that
+            // tells case apart needs.
+            pathToPPart = workingFolder.ToUpper();
             byte[] inputMd5ByteArray;
 
-            StreamReader profileLicenseStream = File.OpenText(pathToPPart + @"\pplic.txt");
+            StreamReader profileLicenseStream = File.OpenText(workingFolder + @"\pplic.txt");
             string licenseFile = profileLicenseStream.ReadToEnd();
             profileLicenseStream.Close();
             string m2Key = getLicense(licenseFile, "m2=");
             // The concatenation order MAC, path, version, m2 key is part of the hash and must
             // match whatever checks it.
-            inputMd5ByteArray = StrToByteArray(macAddress + pathToPPart + ActivationInfo.GetSoftwareVersion(pathToPPart) + m2Key);
+            inputMd5ByteArray = StrToByteArray(macAddress + pathToPPart + ActivationInfo.GetSoftwareVersion(workingFolder) + m2Key);
             // MD5 yields 16 bytes; a missing m2 key only drops that part of the input, it does not
             // fail.
             hash = md5Hash.ComputeHash(inputMd5ByteArray);

@@ -3,7 +3,8 @@
  * Windows' Kernel32.dll (GetPrivateProfileStringA, called by INISettings and ActivationInfo) and
  * the product's PPUtilities.dll (PP_GetProductName, called by Server.Utilities). Mono maps both
  * DLL names to this library through the <dllmap> entries in TALVEREL.Unmanaged.dll.config and
- * TALVEREL.Networking.CH.Client.dll.config. It holds only the members the code calls.
+ * TALVEREL.Networking.CH.Client.dll.config. It holds only the members the code calls, and the two
+ * machine readings that the WMI stand-in (stubs/Management) answers from.
  */
 #include <ctype.h>
 #include <dirent.h>
@@ -11,6 +12,10 @@
 #include <stdlib.h>
 #include <string.h>
 #include <strings.h>
+#include <sys/statvfs.h>
+#if defined(__x86_64__) || defined(__i386__)
+#include <cpuid.h>
+#endif
 
 static char *trim(char *s)
 {
@@ -50,7 +55,7 @@ static FILE *open_ini(const char *fileName)
         return NULL;
     while ((entry = readdir(dir)) != NULL) {
         if (strcasecmp(entry->d_name, name) == 0) {
-            char found[4096];
+            char found[4096 + 256];
             snprintf(found, sizeof found, "%s/%s", dirPath, entry->d_name);
             file = fopen(found, "r");
             break;
@@ -113,4 +118,39 @@ int GetPrivateProfileStringA(const char *lpAppName, const char *lpKeyName, const
 char *PP_GetProductName(void)
 {
     return strdup("TALVEREL");
+}
+
+/* The processor identification from which Windows forms a ProcessorId: on x86 the feature flags
+ * (EDX) and signature (EAX) of CPUID leaf 1, on ARM the two halves of the Main ID Register that
+ * Linux shows in sysfs. Returns 0 where neither can be read. */
+int talverel_cpuid(unsigned int *signature, unsigned int *features)
+{
+#if defined(__x86_64__) || defined(__i386__)
+    unsigned int eax, ebx, ecx, edx;
+    if (__get_cpuid(1, &eax, &ebx, &ecx, &edx)) {
+        *signature = eax;
+        *features = edx;
+        return 1;
+    }
+#else
+    unsigned long long midr;
+    FILE *file = fopen("/sys/devices/system/cpu/cpu0/regs/identification/midr_el1", "r");
+    if (file) {
+        int read = fscanf(file, "%llx", &midr);
+        fclose(file);
+        if (read == 1) {
+            *signature = (unsigned int)midr;
+            *features = (unsigned int)(midr >> 32);
+            return 1;
+        }
+    }
+#endif
+    return 0;
+}
+
+/* A 32-bit serial for the volume that holds path: the low half of its file system id. */
+unsigned int talverel_volume_serial(const char *path)
+{
+    struct statvfs volume;
+    return statvfs(path, &volume) == 0 ? (unsigned int)volume.f_fsid : 0;
 }
