@@ -27,6 +27,7 @@ namespace TALVEREL.Tests
             {
                 Directory.SetCurrentDirectory(before);
                 AppDomain.Unload(domain);
+                Directory.Delete(folder, true);
             }
         }
 
