@@ -321,8 +321,9 @@ namespace TALVEREL.Networking.WebView.Wrapper
                 filter.Append(")");
             }
             int skip = (Math.Max(pageNumber, 1) - 1) * numRecordsToRetrieve;
-            dt = Rows("Patients", filter.ToString(), "Last_Name, First_Name", skip, numRecordsToRetrieve);
-            moreAfter = numRecordsToRetrieve > 0 && Rows("Patients", filter.ToString(), "").Rows.Count > skip + numRecordsToRetrieve;
+            dt = Rows("Patients", filter.ToString(), "Last_Name, First_Name");
+            moreAfter = numRecordsToRetrieve > 0 && dt.Rows.Count > skip + numRecordsToRetrieve;
+            Page(dt, skip, numRecordsToRetrieve);
             return true;
         }
 

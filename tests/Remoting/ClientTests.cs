@@ -105,17 +105,25 @@ namespace TALVEREL.Tests.Remoting
                 return shown;
             }
 
-            public string CheckWebView()
+            /// <summary>
+            /// The main form, built once: its constructor loads the remoting configuration.
+            /// </summary>
+            private static Form1 Main()
             {
                 if (main == null)
                     main = new Form1();
-                Click(main, "btnCheckWV_Click");
+                return main;
+            }
+
+            public string CheckWebView()
+            {
+                Click(Main(), "btnCheckWV_Click");
                 return Control<TextBox>(main, "txtResults").Text;
             }
 
             public string GetPatientInternalId(string externalId)
             {
-                CheckWebView();
+                Main();
                 APITester tester = new APITester();
                 Control<TextBox>(tester, "txtExtPTID").Text = externalId;
                 string message = Click(tester, "GetPTID_Click");
@@ -124,7 +132,7 @@ namespace TALVEREL.Tests.Remoting
 
             public string GetHM(string internalId)
             {
-                CheckWebView();
+                Main();
                 APITester tester = new APITester();
                 Control<TextBox>(tester, "txtPTID").Text = internalId;
                 string message = Click(tester, "btnGetHM_Click");
