@@ -35,25 +35,26 @@ namespace TALVEREL.Networking.WebView
 
         private byte[] GetLegalKey(string Key)
         {
-            string sTemp;
+            // convert the secret key to byte array; its size is that of the bytes
+            byte[] rgbKey = ASCIIEncoding.UTF8.GetBytes(Key);
 
             if (mobjCryptoService.LegalKeySizes.Length > 0)
             {
                 int lessSize = 0, moreSize = mobjCryptoService.LegalKeySizes[0].MinSize;
-                // key sizes are in bits
+                // key sizes are in bits; a key beyond the largest size is cut to it
 
-                while (Key.Length * 8 > moreSize)
+                while (rgbKey.Length * 8 > moreSize && moreSize < mobjCryptoService.LegalKeySizes[0].MaxSize)
                 {
                 lessSize = moreSize;
                 moreSize += mobjCryptoService.LegalKeySizes[0].SkipSize;
                 }
-                sTemp = Key.PadRight(moreSize / 8, ' ');
+                int keyLength = rgbKey.Length;
+                Array.Resize(ref rgbKey, moreSize / 8);
+                for (int i = keyLength; i < rgbKey.Length; i++)
+                    rgbKey[i] = (byte)' ';
             }
-            else
-                sTemp = Key;
      
-            // convert the secret key to byte array
-            return ASCIIEncoding.UTF8.GetBytes(sTemp);
+            return rgbKey;
         }
 
         public string Encrypt(string Source, string Key)
@@ -66,14 +67,17 @@ namespace TALVEREL.Networking.WebView
 
             byte[] rgbKey = GetLegalKey(Key);
             mobjCryptoService.Key = rgbKey;
-            mobjCryptoService.IV = rgbKey;
+            // the IV is the key's first block, padded when the key is shorter
+            byte[] rgbIV = new byte[mobjCryptoService.BlockSize / 8];
+            Array.Copy(rgbKey, rgbIV, Math.Min(rgbKey.Length, rgbIV.Length));
+            mobjCryptoService.IV = rgbIV;
 
             //Create the encrytor object (interface)
-            ICryptoTransform desEncrypt = mobjCryptoService.CreateEncryptor();
+            using ICryptoTransform desEncrypt = mobjCryptoService.CreateEncryptor();
 
             //Create the CryptoStream that will encypt our data using the encryptor and
             //write it to the MemoryStream that holds the encrypted data.
-            CryptoStream csEncrypted = new CryptoStream(msTarget ,
+            using CryptoStream csEncrypted = new CryptoStream(msTarget ,
                 desEncrypt, CryptoStreamMode.Write);
 
             //Write the data to our byte array using the CryptoStream.  This will
@@ -99,19 +103,22 @@ namespace TALVEREL.Networking.WebView
             //Declare our DES object that will decrypt the data.
             byte[] rgbKey = GetLegalKey(Key);
             mobjCryptoService.Key = rgbKey;
-            mobjCryptoService.IV = rgbKey;
+            // the IV is the key's first block, padded when the key is shorter
+            byte[] rgbIV = new byte[mobjCryptoService.BlockSize / 8];
+            Array.Copy(rgbKey, rgbIV, Math.Min(rgbKey.Length, rgbIV.Length));
+            mobjCryptoService.IV = rgbIV;
 
             //Create the des object interface
-            ICryptoTransform desDecrypt = mobjCryptoService.CreateDecryptor();
+            using ICryptoTransform desDecrypt = mobjCryptoService.CreateDecryptor();
 
             //Declare our CryptoStream that will decrypt our info using the DES object
             //and copy it to/from our MemoryStream (which holds our encrypted data).
-            CryptoStream csDecrypted = new CryptoStream(msSource,
+            using CryptoStream csDecrypted = new CryptoStream(msSource,
                 desDecrypt, CryptoStreamMode.Read);
 
             //Declare a StreamReader that will actually do the read/decrypt of the data,
             //passing our CryptoStream to it.
-            StreamReader srTarget = new StreamReader(csDecrypted);
+            using StreamReader srTarget = new StreamReader(csDecrypted);
 
             //Perform the read/write (decrypt)
             return srTarget.ReadToEnd();

@@ -451,13 +451,12 @@ namespace TALVEREL.Networking.WebView
 
         public static int getTodaysDateInt()
         {
-            return getLongDate(getTodaysDate());
+            return getLongDate(DateTime.Today);
         }
 
         public static string getTodaysDate()
         {
-            // The string is parsed again by Convert.ToDateTime, so it relies on the current
-            // culture reading month/day/year.
+            // Month/day/year, whatever the current culture.
             return DateTime.Now.Month + "/" + DateTime.Now.Day + "/" + DateTime.Now.Year;
         }
 
@@ -502,19 +501,10 @@ namespace TALVEREL.Networking.WebView
         public static string getUniversal_Date_Time()
         {
             DateTime localDate = DateTime.Now;
-            TimeZone zone = TimeZone.CurrentTimeZone;
-            // Offset is whole or fractional hours, e.g. -5 during winter in a UTC-5 zone.
+            // Offset is whole or fractional hours, e.g. -5 during winter in a UTC-5 zone; it
+            // already includes daylight savings time (-4 in summer there).
             double offset = (double)Convert.ToDouble(
                 TimeZone.CurrentTimeZone.GetUtcOffset(localDate).TotalHours.ToString());
-            // Check to see if it is daylight savings time      
-            if (zone.IsDaylightSavingTime(localDate))
-            {
-                // Deduct the daylight savings hour
-                if (offset < 0)
-                    offset--;
-                else if (offset > 0)
-                    offset++;
-            }
             // The offset is appended directly after the seconds as a plain number like "-5.00",
             // not as "+hh:mm".
             return localDate.ToString("yyyy-MM-dd") + "T" +

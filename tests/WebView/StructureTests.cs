@@ -44,6 +44,8 @@ namespace TALVEREL.Tests.WebView
 
             SiteDefinedData data = new SiteDefinedData("Badge", 80, "num");
             Assert.Equal("50 NUM", data.Value_MAX + " " + data.ValueType);
+            Assert.ThrowsAny<Exception>(() => data.ValueType = "TEXT");
+            Assert.Equal("NUM", data.ValueType);
             data.Value_MAX = -3;
             Assert.Equal(1, data.Value_MAX);
             Assert.ThrowsAny<Exception>(() => data.Value = "12");

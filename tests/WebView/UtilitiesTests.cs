@@ -59,6 +59,25 @@ namespace TALVEREL.Tests.WebView
             Assert.False(Utilities.IsDateBeforeToday(DateTime.Today.AddDays(1).ToString("MM/dd/yyyy")));
         }
 
+        [Fact]
+        public void UniversalDateTimeCarriesTheZonesOffsetNow()
+        {
+            // One of the two zones is on daylight savings time at any date.
+            foreach (string zone in new[] { "Europe/Berlin", "Australia/Sydney" })
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                try
+                {
+                    string universal = FolderDomain.Run(typeof(Utilities), "getUniversal_Date_Time");
+                    Assert.Equal(TimeZoneInfo.FindSystemTimeZoneById(zone).GetUtcOffset(DateTime.UtcNow).TotalHours.ToString("F2"), universal.Substring(19));
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("TZ", null);
+                }
+            }
+        }
+
         private static DataTable People()
         {
             DataTable dt = new DataTable("People");
@@ -115,13 +134,19 @@ namespace TALVEREL.Tests.WebView
         [Fact]
         public void EachProviderDecryptsWhatItEncryptedAndMd5MatchesWithoutRegardToCase()
         {
+            // What keys that fill the provider's block (8 characters for DES and RC2, 16 for
+            // Rijndael) have always encrypted it to.
+            string[] earlier = { "oEv6Vs2uy6orjjqp5zRmip2pgoIKLQTTf4+FccZUA80=", "z9cogzRnwl91KX+iueIsceC8xzR5B0CIPqUOgAlR3ww=", "cQBAOAHNXhmOn6Vki1s1mUa+YabSVSHQr7X7jwe4Vh4=" };
             foreach (Cryptography.SymmProvEnum provider in Enum.GetValues(typeof(Cryptography.SymmProvEnum)))
             {
-                // Keys that fill the provider's block: 8 characters for DES and RC2, 16 for Rijndael.
                 string key = provider == Cryptography.SymmProvEnum.Rijndael ? "sixteen-char-key" : "8charkey";
-                string secret = new Cryptography(provider).Encrypt("Patient 1001: lab results", key);
-                Assert.NotEqual("Patient 1001: lab results", secret);
-                Assert.Equal("Patient 1001: lab results", new Cryptography(provider).Decrypt(secret, key));
+                Assert.Equal(earlier[(int)provider], new Cryptography(provider).Encrypt("Patient 1001: lab results", key));
+                // Keys longer than any legal size, or of several bytes a character.
+                foreach (string other in new[] { key, "a pass phrase far longer than any key size", "schlüssel-äöüß" })
+                {
+                    string secret = new Cryptography(provider).Encrypt("Patient 1001: lab results", other);
+                    Assert.Equal("Patient 1001: lab results", new Cryptography(provider).Decrypt(secret, other));
+                }
             }
             Assert.Equal("900150983cd24fb0d6963f7d28e17f72", Cryptography.getMd5Hash("abc"));
             Assert.True(Cryptography.verifyMd5Hash("abc", "900150983CD24FB0D6963F7D28E17F72"));

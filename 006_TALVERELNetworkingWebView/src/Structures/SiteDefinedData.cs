@@ -63,7 +63,7 @@ namespace TALVEREL.Networking.WebView.Structures
             }
             set
             {
-                if (value.ToUpper() == "ALPH" && value.ToUpper() == "NUM" && value.ToUpper() == "DATE")
+                if (value.ToUpper() != "ALPH" && value.ToUpper() != "NUM" && value.ToUpper() != "DATE")
                     throw new PPError("ValueType must be either ALPH, NUM, Or DATE, value tried to set was:" + value, 0, NAMESPACECLASS, "ValueType(SET)", "");
                 // Stored upper-cased; a null type throws on ToUpper.
                 _ValueType = value.ToUpper();
