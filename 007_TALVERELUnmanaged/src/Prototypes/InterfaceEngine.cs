@@ -64,7 +64,7 @@ namespace TALVEREL.Unmanaged.Prototypes
         [DllImport("Interface.dll", EntryPoint = "TranslateXMLInputFile", CallingConvention = CallingConvention.StdCall)]
         public static extern int TranslateXMLInputFile(string strType,
                                                         string strFileName,
-                                                        string pstrXML,
+                                                        System.Text.StringBuilder pstrXML,
                                                         System.Text.StringBuilder error_message);
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace TALVEREL.Unmanaged.Prototypes
         /// <returns>Status -1 if failed.</returns>
         [DllImport("Interface.dll", EntryPoint = "ProcessPatientDataLinkRequest", CallingConvention = CallingConvention.StdCall)]
         public static extern int ProcessPatientDataLinkRequest(ref PatientDataLinkRequestInfo pdlParameters,
-                                                                     string outboundMRS);
+                                                                     [MarshalAs(UnmanagedType.LPWStr)] System.Text.StringBuilder outboundMRS);
 
         /// <summary>
         /// Determires whether a patient exists. 

@@ -95,25 +95,21 @@ namespace TALVEREL.Unmanaged.Structures
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 26)]
         public string szHPhone;
         /// <summary>
-        /// A size of 1 leaves room only for the terminator, so this field always marshals back as
-        /// an empty string.
+        /// A single char, so this flag marshals as its one byte, with no room lost to a
+        /// terminator.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)]
-        public string szHPhone_TextF;
+        public char szHPhone_TextF;
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 26)]
         public string szWPhone;
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 6)]
         public string szWExt;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)]
-        public string szWPhone_TextF;
+        public char szWPhone_TextF;
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 26)]
         public string szCPhone;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)]
-        public string szCPhone_TextF;
+        public char szCPhone_TextF;
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 26)]
         public string szPager;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)]
-        public string szPager_TextF;
+        public char szPager_TextF;
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 26)]
         public string szFax;
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 161)]

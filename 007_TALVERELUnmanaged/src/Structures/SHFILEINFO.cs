@@ -13,7 +13,7 @@ namespace TALVEREL.Unmanaged.Structures
         /// StructLayout, default sequential layout and packing apply.
         /// </summary>
         public IntPtr hIcon;                      // out: icon
-        public IntPtr iIcon;                      // out: icon index
+        public int iIcon;                         // out: icon index
         public uint dwAttributes;                // out: SFGAO_ flags
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
         public string szDisplayName;             // out: display name (or path)

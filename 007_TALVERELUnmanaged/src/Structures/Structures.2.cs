@@ -38,11 +38,10 @@ namespace TALVEREL.Unmanaged.Structures
         public string PVID;
 
         /// <summary>
-        /// With SizeConst = 1, the terminator fills the whole field when marshalling from managed
-        /// code.
+        /// A single char fills the one-byte field when marshalling from managed code, with no
+        /// terminator.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)]
-        public string Prov_Type;
+        public char Prov_Type;
 
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 40)]
         public string Prov_Last_Name;
@@ -50,8 +49,7 @@ namespace TALVEREL.Unmanaged.Structures
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 20)]
         public string Prov_First_Name;
 
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)]
-        public string Prov_MI;
+        public char Prov_MI;
 
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 30)]
         public string Prov_Suffix;
@@ -213,8 +211,7 @@ namespace TALVEREL.Unmanaged.Structures
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 6)]
         public string Prov_Fee_Schedule;
 
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)]
-        public string Prov_Bill_Insur;
+        public char Prov_Bill_Insur;
 
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 10)]
         public string Prov_Specialty1;
@@ -246,8 +243,7 @@ namespace TALVEREL.Unmanaged.Structures
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 10)]
         public string Prov_EEF_Def_Prac;
 
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)]
-        public string Prov_Status;
+        public char Prov_Status;
 
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 20)]
         public string Prov_Rx;
@@ -255,8 +251,7 @@ namespace TALVEREL.Unmanaged.Structures
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 20)]
         public string Prov_Rx_Fax;
 
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)]
-        public string Web_Flag;
+        public char Web_Flag;
 
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 30)]
         public string Web_Login;
@@ -264,8 +259,7 @@ namespace TALVEREL.Unmanaged.Structures
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 2)]
         public string Prov_RCTY;
 
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)]
-        public string Prov_Default;
+        public char Prov_Default;
 
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 10)]
         public string Cur_RVM_Work;
@@ -357,8 +351,7 @@ namespace TALVEREL.Unmanaged.Structures
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
         public Int32[] Past_Web_Password;
 
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)]
-        public string Entity_Type_2;
+        public char Entity_Type_2;
     }
 
     /// <summary>
@@ -654,7 +647,7 @@ namespace TALVEREL.Unmanaged.Structures
         public string szTemperatureUnits;
 
         /// <summary>The patient's occipitofrontal circumference</summary>
-        private double dfOFC;
+        public double dfOFC;
 
         /// <summary>The units designator of the patient's OFC</summary>
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 26)]

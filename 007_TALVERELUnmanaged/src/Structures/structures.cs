@@ -104,16 +104,13 @@ namespace TALVEREL.Unmanaged.Structures
         public string pNote;// mnpro Clinical Contents (16k Buffer)
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 12)]
         public string Pat_Ext_ID;// External medical Record number
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)]
-        public string Note_Print;// Y-Print. X-Suppress (PSS Interface
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)]
-        public string Note_Permanent;// Y-Permanent (for KeyMed/Suppressed)
+        public char Note_Print;// Y-Print. X-Suppress (PSS Interface
+        public char Note_Permanent;// Y-Permanent (for KeyMed/Suppressed)
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 5)]
         public string Note_Format;// [Local/S" = Local(*S*hared) or spBlank
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 11)]
         public string Format_Misc;// "VisionBEHV"=Sign up ClinIntee method TBD
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)]
-        public string Note_Image;
+        public char Note_Image;
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 3)]
         public string mnprbits;//= fields for sorting Eb4 list of imgColumns
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 21)]

@@ -63,8 +63,7 @@ namespace TALVEREL.Unmanaged.Structures
     [MarshalAs(UnmanagedType.ByValTStr, SizeConst=10) ]
     public string Proc_Code10;
 
-    [MarshalAs(UnmanagedType.ByValTStr, SizeConst=1) ]
-    public string Dx_Req;
+    public char Dx_Req;
     /// <summary>
     /// Order_Note sits at offset 368, after the 1-byte Dx_Req, and is the largest buffer at 250
     /// bytes.
@@ -89,8 +88,7 @@ namespace TALVEREL.Unmanaged.Structures
     /// </summary>
     [MarshalAs(UnmanagedType.ByValTStr, SizeConst=10) ]
     public string Order_Flags;
-    [MarshalAs(UnmanagedType.ByValTStr, SizeConst=1) ]
-    public string Referral;
+    public char Referral;
     [MarshalAs(UnmanagedType.ByValTStr, SizeConst=4) ]
     public string Ref_Type;
     [MarshalAs(UnmanagedType.ByValTStr, SizeConst=10) ]

@@ -198,11 +198,10 @@ namespace TALVEREL.Unmanaged.Structures
                 [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 10)]
                 public string PwdKey4;
                 /// <summary>
-                /// A ByValTStr of size 1 leaves room only for the null. This field therefore always
-                /// marshals to native code as empty.
+                /// A single char takes the one byte, with no null. This field therefore reaches
+                /// native code as set.
                 /// </summary>
-                [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)]
-                public string Oper_Status;
+                public char Oper_Status;
                 [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 10)]
                 public string Oper_Practice;
                 [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 15)]
@@ -212,10 +211,9 @@ namespace TALVEREL.Unmanaged.Structures
                 [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 6)]
                 public string Oper_Prov_ID;
                 /// <summary>
-                /// This is also a one-byte ByValTStr, so it can carry no character to native code.
+                /// This is also a one-byte char, so it carries its character to native code.
                 /// </summary>
-                [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)]
-                public string Oper_Is_PVID;
+                public char Oper_Is_PVID;
                 [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 160)]
                 public string Oper_Email;
                 [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 10)]
