@@ -23,7 +23,7 @@ namespace TALVEREL.Networking.Server {
 		}
 
 		protected string getDataServerPort() {
-			PPError pperror = null;
+			PPError pperror = new PPError();
 			string port = "";
 			if (Utilities.getPort("PPDataServer", ref port, ref pperror)) {
 				return port;

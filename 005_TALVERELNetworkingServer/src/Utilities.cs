@@ -166,8 +166,7 @@ namespace TALVEREL.Networking.Server {
 
 			// open and read the correct file, its name was chosen based on the type of user we're sending to
 			try {
-				StreamReader notificationFile;
-				notificationFile = new StreamReader(mrPathDirectory + fileName);
+				using StreamReader notificationFile = new StreamReader(mrPathDirectory + fileName);
 				senderAddress = notificationFile.ReadLine();
 				// Each line's marker is stripped wherever it appears, which matches the layout
 				// that writeMessageNotificationText produces.
