@@ -380,6 +380,7 @@ namespace WebViewClientTestApplication{
 			APITester at = new APITester();
 			// The tester is modal, so Form1 stays blocked until it closes.
 			at.ShowDialog();
+			at.Dispose();
 		}
 	}
 
