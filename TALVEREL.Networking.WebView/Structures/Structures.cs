@@ -85,4 +85,18 @@ namespace TALVEREL.Networking.WebView.Structures
         public String Msg_Flags;
         public bool isPrescription;
     }
+
+    [Serializable()]
+    public class patientDemographics
+    {
+        public int internalID;
+        public string externalID;
+        public string firstName;
+        public string lastName;
+        public string accountID;
+        public string age;
+        public string sex;
+        public string primaryPVID;
+        public string usualPVID;
+    }
 }

@@ -392,8 +392,8 @@ namespace TALVEREL.Networking.WebView.Structures
         /// </summary>
         public bool IsValid()
         {
-            string XC;
-            return IsValid(out XC);
+            string problem;
+            return IsValid(out problem);
         }
 
         /// <summary>

@@ -223,7 +223,6 @@ namespace TALVEREL.Networking.WebView
             int day;            /** actual day being decoded **/
             int year;           /** year used in Julian Date calculations **/
             int looper;     /** generic looper **/
-            char [] charsplit = new char[5];
 
             // Empty or null returns 0, which callers such as getFormattedDate treat as "no date".
             if ((date == "") || (date == null))
@@ -503,8 +502,7 @@ namespace TALVEREL.Networking.WebView
             DateTime localDate = DateTime.Now;
             // Offset is whole or fractional hours, e.g. -5 during winter in a UTC-5 zone; it
             // already includes daylight savings time (-4 in summer there).
-            double offset = (double)Convert.ToDouble(
-                TimeZone.CurrentTimeZone.GetUtcOffset(localDate).TotalHours.ToString());
+            double offset = TimeZone.CurrentTimeZone.GetUtcOffset(localDate).TotalHours;
             // The offset is appended directly after the seconds as a plain number like "-5.00",
             // not as "+hh:mm".
             return localDate.ToString("yyyy-MM-dd") + "T" +
@@ -643,9 +641,9 @@ namespace TALVEREL.Networking.WebView
         /// </summary>
         public static bool recordExists(DataTable dt, string fieldConstraint)
         {
-            DataRow[] errorRow;
-            errorRow = dt.Select(fieldConstraint, "");
-            if (errorRow.Length > 0)
+            DataRow[] foundRows;
+            foundRows = dt.Select(fieldConstraint, "");
+            if (foundRows.Length > 0)
                 return true;
             return false;
         }

@@ -40,12 +40,11 @@ namespace TALVEREL.Networking.WebView
 
             if (mobjCryptoService.LegalKeySizes.Length > 0)
             {
-                int lessSize = 0, moreSize = mobjCryptoService.LegalKeySizes[0].MinSize;
+                int moreSize = mobjCryptoService.LegalKeySizes[0].MinSize;
                 // key sizes are in bits; a key beyond the largest size is cut to it
 
                 while (rgbKey.Length * 8 > moreSize && moreSize < mobjCryptoService.LegalKeySizes[0].MaxSize)
                 {
-                lessSize = moreSize;
                 moreSize += mobjCryptoService.LegalKeySizes[0].SkipSize;
                 }
                 int keyLength = rgbKey.Length;
