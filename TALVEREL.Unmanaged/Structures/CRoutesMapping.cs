@@ -9,7 +9,7 @@ namespace TALVEREL.Unmanaged.Structures
 	public class CRoutesMapping
 	{
 		// Members
-		public static int nCurRoutesMappingIx = new int();
+		public static int nCurRoutesMappingIx = 0;
 
 		[StructLayout(LayoutKind.Sequential, Pack=1)]
 		public struct RoutesMapping 

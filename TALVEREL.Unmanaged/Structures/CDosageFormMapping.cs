@@ -9,7 +9,7 @@ namespace TALVEREL.Unmanaged.Structures
 	public class CDosageFormMapping
 	{
 		// Members
-		public static int nCurDosageFormMappingIx = new int();
+		public static int nCurDosageFormMappingIx = 0;
 
 		/// <summary>
 		/// The fields are strings, so if this struct is marshaled they cross as pointers; Pack=1
