@@ -170,8 +170,6 @@ namespace WebViewClientTestApplication{
 		private void GetPTID_Click(object sender, System.EventArgs e)
 		{
 			ICommunicator comm = (ICommunicator) RemotingHelper.CreateProxy(typeof(ICommunicator));
-			login log = new login();
-			PPError err = new PPError();
 			try
 			{
 				patientDemographics pt;
@@ -192,7 +190,6 @@ namespace WebViewClientTestApplication{
 		private void btnGetHM_Click(object sender, System.EventArgs e)
 		{
 			ICommunicator comm = (ICommunicator) RemotingHelper.CreateProxy(typeof(ICommunicator));
-			login log = new login();
 			PPError err = new PPError();
 			try
 			{
