@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using TALVEREL.Unmanaged.Defines;
 
 namespace TALVEREL.Unmanaged.Structures
 {
@@ -31,20 +32,20 @@ namespace TALVEREL.Unmanaged.Structures
         // SHOW IF THIS MESSAGE HAS BEEN FORWARDED
         public int ForwardedFlag;
         // CHART TYPE
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 10)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = message.MSG_CHART_TYPE_SIZE)]
         public string ChartType;
         // WHERE IT MIGHT BE /PRIVATE  OR /PATIENTS/PVID
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 20)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = message.MSG_FOLDER_SIZE)]
         public string Folder;
         /// <summary>
         /// SizeConst counts characters, including the terminating null, so From keeps at most 79
         /// characters and longer text is cut off.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 80)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = message.MSG_FROM_UI_SIZE)]
         public string From;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 55)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = message.MSG_PATIENT_NAME_SIZE)]
         public string PatientName;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 80)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = message.MSG_SUBJ_SIZE)]
         public string Subject;
         // USE TO TYPE READ / UNREAD / ACTION/FOLDER /OLD VERSION
         public char ID_Type;
