@@ -56,6 +56,14 @@ namespace TALVEREL.Networking.WebView
             return rgbKey;
         }
 
+        private byte[] GetLegalIV(byte[] rgbKey)
+        {
+            // the IV is the key's first block, padded when the key is shorter
+            byte[] rgbIV = new byte[mobjCryptoService.BlockSize / 8];
+            Array.Copy(rgbKey, rgbIV, Math.Min(rgbKey.Length, rgbIV.Length));
+            return rgbIV;
+        }
+
         public string Encrypt(string Source, string Key)
         {
             //Convert the source string text to byte array
@@ -66,10 +74,7 @@ namespace TALVEREL.Networking.WebView
 
             byte[] rgbKey = GetLegalKey(Key);
             mobjCryptoService.Key = rgbKey;
-            // the IV is the key's first block, padded when the key is shorter
-            byte[] rgbIV = new byte[mobjCryptoService.BlockSize / 8];
-            Array.Copy(rgbKey, rgbIV, Math.Min(rgbKey.Length, rgbIV.Length));
-            mobjCryptoService.IV = rgbIV;
+            mobjCryptoService.IV = GetLegalIV(rgbKey);
 
             //Create the encrytor object (interface)
             using ICryptoTransform desEncrypt = mobjCryptoService.CreateEncryptor();
@@ -102,10 +107,7 @@ namespace TALVEREL.Networking.WebView
             //Declare our DES object that will decrypt the data.
             byte[] rgbKey = GetLegalKey(Key);
             mobjCryptoService.Key = rgbKey;
-            // the IV is the key's first block, padded when the key is shorter
-            byte[] rgbIV = new byte[mobjCryptoService.BlockSize / 8];
-            Array.Copy(rgbKey, rgbIV, Math.Min(rgbKey.Length, rgbIV.Length));
-            mobjCryptoService.IV = rgbIV;
+            mobjCryptoService.IV = GetLegalIV(rgbKey);
 
             //Create the des object interface
             using ICryptoTransform desDecrypt = mobjCryptoService.CreateDecryptor();
